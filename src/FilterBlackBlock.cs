@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class FilterBlackBlock : MonoBehaviour
+{
+    public GameObject RedBlock;
+    public GameObject YellowBlock;
+    public GameObject BlackBlock;
+    public GameObject GreenBlock;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    
+    /// <summary>
+    /// Shows only black; blue is not referenced here and keeps its current state.
+    /// </summary>
+    public void FilterRedClick()
+    {
+        RedBlock.SetActive(false);
+        YellowBlock.SetActive(false);
+        BlackBlock.SetActive(true);
+        GreenBlock.SetActive(false);
+    }
+    
+}
