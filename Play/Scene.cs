@@ -65,15 +65,17 @@ public class Scene
         fields["FilterBlue"] = ScriptButton("FilterBlueBlocks", shopPnl, "OnClickBlueFilter").gameObject;
         for (int i = 0; i < 5; i++)
         {
-            fields[blocks[i]] = Add(blocks[i], shopPnl);
-            Button(buys[i], (GameObject)fields[blocks[i]]).GetComponent<Button>().onClick.AddListener(Handler(buyScripts[i], "BuyClick"));
+            GameObject block = Add(blocks[i], shopPnl);
+            fields[blocks[i]] = block;
+            Button(buys[i], block).GetComponent<Button>().onClick.AddListener(Handler(buyScripts[i], "BuyClick"));
         }
         fields["BlueItem"] = fields["BlueBlock"];
-        fields["ExtraSlots"] = Add("ExtraSlots", shopPnl);
-        MonoBehaviour buyBackpack = ScriptButton("BuyBPClick", (GameObject)fields["ExtraSlots"], "onBuyClick");
-        MonoBehaviour buyChestSlots = ScriptButton("BuyCSClik", (GameObject)fields["ExtraSlots"], "onBuyClick");
-        Set(buyBackpack, "BuyES", buyBackpack.gameObject);
-        Set(buyChestSlots, "BuyES", buyChestSlots.gameObject);
+        GameObject extraSlots = Add("ExtraSlots", shopPnl);
+        fields["ExtraSlots"] = extraSlots;
+        var buyBackpack = (BuyBPClick)ScriptButton("BuyBPClick", extraSlots, "onBuyClick");
+        var buyChestSlots = (BuyCSClik)ScriptButton("BuyCSClik", extraSlots, "onBuyClick");
+        buyBackpack.BuyES = buyBackpack.gameObject;
+        buyChestSlots.BuyES = buyChestSlots.gameObject;
 
         GameObject closeBackpack = Button("CloseBackpack", backpackPnl);
         Toggle(closeBackpack, backpackPnl, false, openBackpack, Script<BackpackActivateInactiveButtonsOnCloseScript>(closeBackpack).OpenOtherButtons);
@@ -95,14 +97,13 @@ public class Scene
         };
         foreach ((string move, int from, int to) in moves)
             SetSlots(ScriptButton(move, inventory.InventorySlots[from - 1], "OnMove"), inventory.InventorySlots[from - 1], inventory.InventorySlots[to - 1]);
-        fields["MoveDownbtn1"] = Find("MoveSlot3Down");
-        fields["MoveDownbtn2"] = Find("MoveSlot4Down");
-        Find("MoveSlot3Down").SetActive(false);
-        Find("MoveSlot4Down").SetActive(false);
-        Set(extraInventory, "IS1", inventory.InventorySlots[4]);
-        Set(extraInventory, "IS2", inventory.InventorySlots[5]);
-        Set(buyBackpack, "IS1", inventory.InventorySlots[4]);
-        Set(buyBackpack, "IS2", inventory.InventorySlots[5]);
+        GameObject moveDown1 = Find("MoveSlot3Down"), moveDown2 = Find("MoveSlot4Down");
+        moveDown1.SetActive(false);
+        moveDown2.SetActive(false);
+        fields["MoveDownbtn1"] = moveDown1;
+        fields["MoveDownbtn2"] = moveDown2;
+        extraInventory.IS1 = buyBackpack.IS1 = inventory.InventorySlots[4];
+        extraInventory.IS2 = buyBackpack.IS2 = inventory.InventorySlots[5];
 
         GameObject closeChest = Button("CloseChest", chestPnl);
         Toggle(closeChest, chestPnl, false, openChest, Script<ChestActivateInactiveButtonsOnCloseScript>(closeChest).OpenOtherButtons);
@@ -113,10 +114,8 @@ public class Scene
             chest.ChestSlots[i] = Add("ChestSlot" + (i + 1), chestPnl);
             Set(ScriptButton("ReturnSlot" + (i + 1), chest.ChestSlots[i], "ReturnClick"), "Chest1", chest.ChestSlots[i]);
         }
-        Set(extraChestSlots, "IS1", chest.ChestSlots[4]);
-        Set(extraChestSlots, "IS2", chest.ChestSlots[5]);
-        Set(buyChestSlots, "IS1", chest.ChestSlots[4]);
-        Set(buyChestSlots, "IS2", chest.ChestSlots[5]);
+        extraChestSlots.IS1 = buyChestSlots.IS1 = chest.ChestSlots[4];
+        extraChestSlots.IS2 = buyChestSlots.IS2 = chest.ChestSlots[5];
 
         foreach (MonoBehaviour script in scripts)
             foreach (KeyValuePair<string, object> field in fields)

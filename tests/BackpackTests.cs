@@ -16,12 +16,7 @@ public class BackpackTests : SceneTest
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(4)]
-    [InlineData(5)]
-    [InlineData(6)]
+    [MemberData(nameof(Slots))]
     public void Selling_pays_the_price_back_and_frees_the_slot_for_the_next_buy(int slot)
     {
         Click("BuyBPClick");
@@ -49,12 +44,7 @@ public class BackpackTests : SceneTest
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(4)]
-    [InlineData(5)]
-    [InlineData(6)]
+    [MemberData(nameof(Slots))]
     public void An_empty_slot_sells_nothing(int slot)
     {
         Click("BuyBPClick", "SellSlot" + slot);
@@ -62,12 +52,7 @@ public class BackpackTests : SceneTest
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(4)]
-    [InlineData(5)]
-    [InlineData(6)]
+    [MemberData(nameof(Slots))]
     public void Storing_moves_the_item_to_the_first_free_chest_slot_and_frees_the_backpack_slot(int slot)
     {
         Click("BuyBPClick");
@@ -106,12 +91,7 @@ public class BackpackTests : SceneTest
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(4)]
-    [InlineData(5)]
-    [InlineData(6)]
+    [MemberData(nameof(Slots))]
     public void Returning_moves_the_chest_item_to_the_first_free_backpack_slot_and_frees_the_chest_slot(int chestSlot)
     {
         Click("BuyCSClik");

@@ -14,6 +14,9 @@ public abstract class SceneTest
     protected const float PastBlueTimer = 6f;
     protected readonly Scene scene = new Scene();
 
+    public static TheoryData<int> Slots => new TheoryData<int> { 1, 2, 3, 4, 5, 6 };
+    public static TheoryData<string> Buys => new TheoryData<string> { "BuyItemOne", "BuyItemTwo", "BuyItemThree", "BuyItemFour", "BuyItemFive" };
+
     protected SceneTest() => scene.Frame(FrameTime);
 
     /// <summary>Clicks each button, which must be on screen, then runs that frame and one more.</summary>

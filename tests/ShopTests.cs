@@ -80,11 +80,7 @@ public class ShopTests : SceneTest
     }
 
     [Theory]
-    [InlineData("BuyItemOne")]
-    [InlineData("BuyItemTwo")]
-    [InlineData("BuyItemThree")]
-    [InlineData("BuyItemFour")]
-    [InlineData("BuyItemFive")]
+    [MemberData(nameof(Buys))]
     public void A_buy_with_too_little_money_changes_nothing(string buy)
     {
         scene.Frame(PastBlueTimer);
@@ -96,11 +92,7 @@ public class ShopTests : SceneTest
     }
 
     [Theory]
-    [InlineData("BuyItemOne")]
-    [InlineData("BuyItemTwo")]
-    [InlineData("BuyItemThree")]
-    [InlineData("BuyItemFour")]
-    [InlineData("BuyItemFive")]
+    [MemberData(nameof(Buys))]
     public void Slot5_is_reached_only_after_the_backpack_is_bought(string buy)
     {
         scene.Frame(PastBlueTimer);
