@@ -52,6 +52,20 @@ public class BackpackTests : SceneTest
     }
 
     [Theory]
+    [InlineData("StoreItem1")]
+    [InlineData("MoveSlotOneRight")]
+    [InlineData("MoveSlotOneDown")]
+    public void A_store_or_move_from_an_empty_slot_changes_nothing(string button)
+    {
+        Click(button, "BuyItemFour");
+        Assert.Equal(new[] { "Item4(Clone)" }, Items("Slot1"));
+        Assert.Empty(Items("Slot2"));
+        Assert.Empty(Items("Slot3"));
+        Click("StoreItem1");
+        Assert.Equal(new[] { "Item4(Clone)" }, Items("ChestSlot1"));
+    }
+
+    [Theory]
     [MemberData(nameof(Slots))]
     public void Storing_moves_the_item_to_the_first_free_chest_slot_and_frees_the_backpack_slot(int slot)
     {
