@@ -14,7 +14,10 @@ namespace UnityEngine
 
         public virtual string name { get => objectName; set => objectName = value; }
 
-        /// <summary>A copy of original and its children, named original's name + "(Clone)", under parent.</summary>
+        /// <summary>
+        /// A copy of original and its children, named original's name + "(Clone)", under parent. Components are
+        /// not copied: the prefabs here carry none.
+        /// </summary>
         public static GameObject Instantiate(GameObject original, Transform parent, bool instantiateInWorldSpace)
         {
             GameObject clone = original.Copy(original.name + "(Clone)");
