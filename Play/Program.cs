@@ -3,8 +3,8 @@ using System.Diagnostics;
 using System.IO;
 
 /// <summary>
-/// The start: builds the scene, runs the first frame and prints the screen; then clicks one button a line
-/// from the input, runs that frame and one more, and prints the screen again.
+/// The start: builds the scene, runs the first frame and prints the screen; then, for one button a line from
+/// the input, runs the frame for the time waited, clicks it, runs that frame and one more, and prints the screen again.
 /// </summary>
 public static class Program
 {
@@ -26,6 +26,7 @@ public static class Program
         while ((line = input.ReadLine()) != null)
         {
             string name = line.Trim();
+            scene.Frame(Elapsed());
             if (!scene.Click(name))
             {
                 output.WriteLine(name + " is not a button on screen");

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 public class ShopTests : SceneTest
@@ -21,6 +23,28 @@ public class ShopTests : SceneTest
         Assert.Contains("SellSlot1 is not a button on screen", printed);
         Assert.Contains("MoneyText: you have $80", printed);
         Assert.Contains("    Slot1\n      SellSlot1\n      StoreItem1\n      MoveSlotOneRight\n      MoveSlotOneDown\n      Image Of Item(Clone)\n", printed.Replace("\r", ""));
+    }
+
+    [Fact]
+    public void The_start_runs_the_frames_waited_before_a_click_so_the_blue_item_shows_after_five_seconds()
+    {
+        var output = new StringWriter();
+        Program.Run(scene, new WaitingReader(5.5, "OpenShop"), output);
+        string printed = output.ToString().Replace("\r", "");
+        Assert.Contains("    FilterBlueBlocks\n", printed);
+        Assert.Contains("    BlueBlock\n      BuyItemFive\n", printed);
+    }
+
+    /// <summary>Gives its one line only after a wait, as a person who waits before clicking.</summary>
+    class WaitingReader : StringReader
+    {
+        readonly double seconds;
+        public WaitingReader(double seconds, string line) : base(line) => this.seconds = seconds;
+        public override string ReadLine()
+        {
+            if (Peek() >= 0) Thread.Sleep(TimeSpan.FromSeconds(seconds));
+            return base.ReadLine();
+        }
     }
 
     [Theory]
