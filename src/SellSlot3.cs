@@ -27,8 +27,7 @@ public class SellSlot3 : MonoBehaviour
 
 
     /// <summary>
-    /// The first two name branches have no break, so the loop keeps scanning after them; later
-    /// branches stop after one sale.
+    /// One matching child is sold per click; the break ends the scan after a sale.
     /// </summary>
     public void SellClick()
     {
@@ -44,6 +43,7 @@ public class SellSlot3 : MonoBehaviour
                 // Prices match the other sell slots: 20, 15, 35, 10, 10.
                 moneyScript.Balance += 20;
                 buyItemThree.inventory.Filled[2] = false;
+                break;
             }
 
             if (t.name == "Item2(Clone)")
@@ -52,6 +52,7 @@ public class SellSlot3 : MonoBehaviour
 
                 moneyScript.Balance += 15;
                 buyItemThree.inventory.Filled[2] = false;
+                break;
             }
 
             if (t.name == "Item3(Clone)")

@@ -43,6 +43,21 @@ public class BackpackTests : SceneTest
         Assert.Empty(Items("Slot1"));
     }
 
+    [Fact]
+    public void A_click_sells_one_item_even_when_the_slot_holds_several()
+    {
+        Fill(3, "BuyItemOne");
+        var item2 = new UnityEngine.GameObject("Item2");
+        UnityEngine.Object.Instantiate(item2, scene.Find("Slot3").transform, false);
+        UnityEngine.Object.Instantiate(item2, scene.Find("Slot3").transform, false);
+        scene.Frame(FrameTime);
+        Click("SellSlot3");
+        Assert.Equal("you have $80", Money);
+        Click("SellSlot3");
+        Assert.Equal(new[] { "Item2(Clone)" }, Items("Slot3"));
+        Assert.Equal("you have $95", Money);
+    }
+
     [Theory]
     [MemberData(nameof(Slots))]
     public void An_empty_slot_sells_nothing(int slot)
